@@ -90,7 +90,7 @@ namespace csSuido
 		private System.Windows.Forms.Button btnDelZdata;
 		private System.Windows.Forms.Button btnFromFile;
 		private System.Windows.Forms.ToolStripMenuItem debug用データ作成ToolStripMenuItem;
-		private string wfsfile = "C:\\0csSuido\\set\\fs1";
+		private string wfsfile = ConfOpt.workdir + "\\set\\fs1";
 
 		public static float fwd = 22.8f;
 

@@ -20,31 +20,24 @@ namespace csSuido
             String strCon = "Provider=Microsoft.Jet.OLEDB.4.0;"
                 + "Data Source=" + dbFileName + ";Jet OLEDB:Engine Type=5;";
 
-            // The Catalog is created from its CLSID instead of with new, so the COM class is
-            // looked up in the registry at run time. Creation fails if ADOX is not registered on
-            // the machine.
-            Type catType = Marshal.GetTypeFromCLSID(new Guid("00000602-0000-0010-8000-00AA006D2EA4"));
-            Catalog cat = (Catalog)Activator.CreateInstance(catType);
+            Catalog cat = new Catalog();
             // Catalog.Create makes a new file and raises a COM error if the file already exists.
             // Calling this a second time does not overwrite or reuse an existing database.
             cat.Create(strCon);
         }
         /// <summary>
-        /// Creates the empty postal-code database. The steps match mkDBfile, but the file goes to a
-        /// fixed folder.
+        /// Creates the empty postal-code database. The steps match mkDBfile.
         /// </summary>
         public static void mkDB4jzip()
         {
             
-            // This path does not come from ConfOpt.workdir, so it stays the same when the work
-            // folder changes. The folder must already exist for Create to succeed.
-            String dbFileName = "C:\\0csSuido\\data\\jzip.mdb";
+            // The folder must already exist for Create to succeed.
+            String dbFileName = ConfOpt.workdir + @"\data\jzip.mdb";
             String strCon = "Provider=Microsoft.Jet.OLEDB.4.0;"
                 + "Data Source=" + dbFileName + ";Jet OLEDB:Engine Type=5;";
-            // Same late-bound Catalog creation as in mkDBfile. It fails the same way if the class
-            // is missing or the file already exists.
-            Type catType = Marshal.GetTypeFromCLSID(new Guid("00000602-0000-0010-8000-00AA006D2EA4"));
-            Catalog cat = (Catalog)Activator.CreateInstance(catType);
+            // Same Catalog creation as in mkDBfile. It fails the same way if the file already
+            // exists.
+            Catalog cat = new Catalog();
             cat.Create(strCon);
         }
         

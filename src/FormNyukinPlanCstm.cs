@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace csSuido
+{
+    // 仮のフォーム（この画面の issue で作る）
+    public partial class FormNyukinPlanCstm : Form
+    {
+        public FormNyukinPlanCstm() { }
+    }
+}
