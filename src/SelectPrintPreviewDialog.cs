@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace csSuido
@@ -17,6 +18,21 @@ namespace csSuido
         public SelectPrintPreviewDialog()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 文書をプレビューし、印刷ボタンが押されたら、選んだページの最初の行と最後の次の行
+        /// （1 ページ lines 行）を渡して print を呼ぶ
+        /// </summary>
+        public static void preview(PrintDocument doc, int lines, Action<int, int> print)
+        {
+            SelectPrintPreviewDialog dlg = new SelectPrintPreviewDialog();
+            dlg.Document = doc;
+            dlg.Width = 1000; dlg.Height = 700;
+            dlg.AutoClose = true;
+            dlg.ShowDialog();
+            if (dlg.mOK) print(dlg.FromPage > 0 ? lines * (dlg.FromPage - 1) : 0, dlg.ToPage > 0 ? lines * dlg.ToPage : int.MaxValue);
+            dlg.Dispose();
         }
 
         private void SelectPrintPreviewDialog_Load(object sender, EventArgs e)
