@@ -94,7 +94,13 @@ namespace csSuido.Tests
                 else
                 {
                     expects.Remove(x);
-                    try { x.Item2(f); } catch (Exception ex) { errors.Add(ex); }
+                    // Tick の中ではこのタイマーが鳴らず、操作が開くメッセージボックスを閉じられないので、操作は Tick の後で行う
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { x.Item2(f); } catch (Exception ex) { errors.Add(ex); }
+                        if (!f.IsDisposed && f.Visible) f.Close();
+                    }));
+                    continue;
                 }
                 if (!f.IsDisposed && f.Visible) f.Close();
             }
