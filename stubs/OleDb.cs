@@ -119,8 +119,6 @@ namespace System.Data.OleDb
         public OleDbDataAdapter(OleDbCommand selectCommand)
         {
             a = new SqliteDataAdapter(selectCommand.make());
-            // 書き戻す日付も Jet の日付リテラルと同じ形で保存する
-            a.RowUpdating += (s, e) => { foreach (SqliteParameter p in e.Command.Parameters) Jet.Param(p); };
         }
         public int Fill(DataTable t) { return a.Fill(t); }
         public int Update(DataTable t) { return a.Update(t); }
@@ -131,6 +129,9 @@ namespace System.Data.OleDb
         public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
             new SqliteCommandBuilder(adapter.a) { ConflictOption = ConflictOption.OverwriteChanges };
+            // 書き戻す日付も Jet の日付リテラルと同じ形で保存する（コマンドはビルダーが先に作る。
+            // 同じアダプタに次のビルダーを付けると前のビルダーは外れ、この処理だけが先に残る）
+            adapter.a.RowUpdating += (s, e) => { if (e.Command != null) foreach (SqliteParameter p in e.Command.Parameters) Jet.Param(p); };
         }
     }
 
