@@ -35,10 +35,21 @@ namespace csSuido
             dlg.Dispose();
         }
 
+        PrintController controller;     // 文書の元の PrintController
+
         private void SelectPrintPreviewDialog_Load(object sender, EventArgs e)
         {
+            controller = Document.PrintController;
             textBoxFrom.Text = FromPage.ToString();
             textBoxTo.Text = ToPage.ToString();
+        }
+
+        // Mono のプレビューは文書の PrintController をプレビュー用に替えたまま戻さず、
+        // その後の Print() もプレビューに行く（印刷されない）ので、閉じたら戻す
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Document.PrintController = controller;
+            base.OnFormClosed(e);
         }
 
         private void buttonPrint_Click(object sender, EventArgs e)
