@@ -25,6 +25,7 @@ namespace csSuido
             dtbl = new DataTable();
             DbFunc.adpt.Fill(dtbl);
             //文字列の設定項目
+            bu_driveTextBox.Text = dtbl.Rows[0]["bu_drive"].ToString();
             zdriveTextBox.Text = dtbl.Rows[0]["zdrive"].ToString();
             // Shows the rate with two decimals, e.g. 1.05 as "1.05" and 1.1 as "1.10".
             taxTextBox.Text = string.Format("{0:F2}", dtbl.Rows[0]["tax"]);
