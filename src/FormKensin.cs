@@ -607,6 +607,7 @@ namespace csSuido
                 if (currenti == -1)
                 {
                     MessageBox.Show("顧客番号 " + tmp + " は存在しません");
+                    currenti = comboBox1.SelectedIndex;     // 次の Enter は今の顧客の次へ
                     return;
                 }
             }
