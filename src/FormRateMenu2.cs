@@ -1,10 +1,13 @@
-using System.Windows.Forms;
-
 namespace csSuido
 {
-    // 仮のフォーム（この画面の issue で作る）
-    public partial class FormRateMenu2 : Form
+    /// <summary>
+    /// 下水道料金改定（FormRateMenu を下水道の表で使う）
+    /// </summary>
+    public class FormRateMenu2 : FormRateMenu
     {
-        public FormRateMenu2() { }
+        public FormRateMenu2() : base("Mryokinsyubetu2", "Tryokin2", CalcRate2.confRate)
+        {
+            Text = "下水道料金改定";
+        }
     }
 }
