@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using csSuido;
 using Xunit;
@@ -15,11 +16,8 @@ namespace csSuido.Tests
             Ui.Expect<FormKensin>(k =>
             {
                 Ui.Enter(k, "comboBox1", cstm);
-                Ui.Enter(k, "tBxKdate", DateTime.Today.ToString("yyyy/MM/dd"));
-                Ui.Enter(k, "tBxMeter", meter);
-                Ui.Enter(k, "tBxRyokin", Ui.Get<TextBox>(k, "tBxRyokin").Text);
-                Ui.Enter(k, "tBxRyokin2", Ui.Get<TextBox>(k, "tBxRyokin2").Text);
-                r = new[] { Ui.Get<TextBox>(k, "tBxRyokin").Text, Ui.Get<TextBox>(k, "tBxRyokin2").Text, Ui.Get<TextBox>(k, "tBxNyukinPlan").Text };
+                FormKensinTests.EnterReading(k, DateTime.Today.ToString("yyyy/MM/dd"), meter);
+                r = new[] { "tBxRyokin", "tBxRyokin2", "tBxNyukinPlan" }.Select(b => Ui.Get<TextBox>(k, b).Text).ToArray();
             });
             Ui.Click(m, "btnKensin");
             return r;
