@@ -32,10 +32,8 @@ namespace csSuido.Tests
                 Ui.Expect<FormKensin>(f =>
                 {
                     Ui.Enter(f, "comboBox1", "0001");
-                    Ui.Enter(f, "tBxKdate", DateTime.Today.ToString("yyyy/MM/dd"));
-                    Ui.Enter(f, "tBxMeter", "8");
+                    FormKensinTests.EnterReading(f, DateTime.Today.ToString("yyyy/MM/dd"), "8");
                     Assert.Equal("38.0", Ui.Get<TextBox>(f, "tBxSyohi").Text);
-                    foreach (string t in new[] { "tBxRyokin", "tBxRyokin2", "tBxNyukinPlan" }) Ui.Enter(f, t, Ui.Get<TextBox>(f, t).Text);
                     Ui.Enter(f, "tBxKakunin", "1");
                 });
                 Ui.Click(m, "btnKensin");
