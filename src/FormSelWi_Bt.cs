@@ -1,10 +1,30 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace csSuido
 {
-    // 仮のフォーム（この画面の issue で作る）
     public partial class FormSelWi_Bt : Form
     {
-        public FormSelWi_Bt() { }
+        public FormSelWi_Bt()
+        {
+            InitializeComponent();
+        }
+
+        // ハンディに送ったデータ（workdir\dataToHandy）を削除する
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            foreach (string f in Directory.GetFiles(ConfOpt.workdir + "\\dataToHandy"))
+            {
+                File.Delete(f);
+            }
+            this.Close();
+        }
+
+        // 何も削除しない
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
     }
 }
