@@ -171,12 +171,13 @@ namespace csSuido
         private void bookPayment(string[] v)
         {
             if (!read(v, 4, out int cstm, out DateTime d, out double[] x)) return;
-            if (DbFunc.exec("update data set 集金日=?,集金額=集金額+?,差引残=差引残-?,領収発行済=? where lastflag=1 and cstmid=?",
-                d, (int)x[0], (int)x[0], (int)x[1], cstm) == 0)
+            if (lookup("select cstmid from data where lastflag=1 and cstmid=?", cstm).Rows.Count == 0)
             {
                 skip(v, "顧客番号が存在しません");
                 return;
             }
+            FormNyukinEach.book(cstm, d, (int)x[0], false);
+            DbFunc.exec("update data set 領収発行済=? where lastflag=1 and cstmid=?", (int)x[1], cstm);
             count++;
         }
     }
