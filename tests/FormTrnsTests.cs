@@ -55,7 +55,7 @@ namespace csSuido.Tests
         }
 
         // Mono の OpenFileDialog は CommonDialog+DialogForm を開く：利用者のようにファイル名を入れて「開く」を押す
-        static void expectOpen(string name)
+        internal static void expectOpen(string name)
         {
             Action<Form> act = f =>
             {
