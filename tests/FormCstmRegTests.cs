@@ -82,7 +82,7 @@ namespace csSuido.Tests
         }
 
         [Fact]
-        public void ChangedNameRateAndBankAreStoredAndPrinted()
+        public void ChangedNameRateAndBankAreStoredAndPrintedButNotWithoutCustomerOrName()
         {
             Ui.Run(Ui.NewWorkdir(), m =>
             {
@@ -91,15 +91,19 @@ namespace csSuido.Tests
                 CalcRate.confRate();
                 Ui.Expect<FormCstmReg>(f =>
                 {
+                    Ui.Click(f, "buttonSave");
                     Ui.Get<ComboBox>(f, "comboBox1").SelectedIndex = 0;
                     Assert.Equal("0：集金", Ui.Get<ComboBox>(f, "comboBoxKoza").Text);
                     Assert.Equal("M-0001", Ui.Get<TextBox>(f, "textBoxMeterNo").Text);
+                    Ui.Get<TextBox>(f, "textBoxName").Text = "";
+                    Ui.Click(f, "buttonSave");
                     Ui.Get<TextBox>(f, "textBoxName").Text = "山田　一郎";
                     Ui.Get<ComboBox>(f, "comboBoxRank").SelectedIndex = 1;
                     Ui.Get<ComboBox>(f, "comboBoxKoza").SelectedIndex = 1;
                     Ui.Click(f, "buttonSave");
                 });
                 Ui.Click(m, "btnCstmMod");
+                Assert.Equal(new[] { "顧客を選んでください", "氏名を入力してください", "保存しました" }, Ui.Messages);
                 Assert.Equal("0001:山田　一郎", ConfOpt.numCstms[0]);
                 Assert.Equal(1, scalar("select count(*) from cstminfo where cstmid=1 and name='山田　一郎' and rank=1 and koza=1 and meterNo='M-0001'"));
                 string pdf = "";
@@ -178,7 +182,7 @@ namespace csSuido.Tests
         }
 
         [Fact]
-        public void ReadingOrderIsStoredAndListedInThatOrder()
+        public void ReadingOrderIsStoredAndListedInThatOrderButNotANonNumber()
         {
             Ui.Run(Ui.NewWorkdir(), m =>
             {
@@ -186,16 +190,19 @@ namespace csSuido.Tests
                 {
                     DataGridView g = Ui.Get<DataGridView>(f, "dataGridView1");
                     g.CurrentCell = g.Rows[2].Cells[2];
-                    g.BeginEdit(true);
-                    g.EditingControl.Text = "0";
-                    Ui.Click(f, "buttonSave");
+                    foreach (string jun in new[] { "x", "0" })
+                    {
+                        g.BeginEdit(true);
+                        g.EditingControl.Text = jun;
+                        Ui.Click(f, "buttonSave");
+                    }
                 });
                 Ui.Click(m, "buttonJun");
                 DbFunc.open();
                 Assert.Equal(new[] { 3, 1, 2 }, DbFunc.table("select cstmid from cstminfo where cstmid>0 order by kensinjun").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
                 Ui.Expect<FormJun>(f => Assert.Equal("佐藤　次郎", Ui.Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value));
                 Ui.Click(m, "buttonJun");
-                Assert.Equal(new[] { "保存しました" }, Ui.Messages);
+                Assert.Equal(new[] { "検針順は数字で入力してください", "保存しました" }, Ui.Messages);
             });
         }
 
