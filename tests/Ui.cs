@@ -122,7 +122,9 @@ namespace csSuido.Tests
         // print の間に既定のプリンタ（CUPS の PDF キュー）が ~/PDF に書いた PDF の文字
         public static string Printed(Action print)
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            // cups-pdf は利用者の（HOME ではなく passwd の）ホームに書く
+            string home = File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(p => p[0] == Environment.UserName)[5];
+            string dir = Path.Combine(home, "PDF");
             Directory.CreateDirectory(dir);
             string[] before = Directory.GetFiles(dir);
             print();
