@@ -88,7 +88,8 @@ namespace csSuido
             return o;
         }
 
-        static OleDbCommand command(OleDbCommand c, string sql, object[] vals)
+        // コマンドに SQL とパラメータ（?）の値を入れる
+        public static OleDbCommand command(OleDbCommand c, string sql, object[] vals)
         {
             c.CommandText = sql;
             c.Parameters.Clear();

@@ -90,11 +90,8 @@ namespace csSuido
         // ２つ目の接続で読む（書込みは DbFunc.cn で行う）
         static DataTable lookup(string sql, params object[] vals)
         {
-            DbFunc.cmd3.CommandText = sql;
-            DbFunc.cmd3.Parameters.Clear();
-            foreach (object o in vals) DbFunc.cmd3.Parameters.AddWithValue("?", o);
             DataTable dt = new DataTable();
-            new OleDbDataAdapter(DbFunc.cmd3).Fill(dt);
+            new OleDbDataAdapter(DbFunc.command(DbFunc.cmd3, sql, vals)).Fill(dt);
             return dt;
         }
 

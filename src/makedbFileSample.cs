@@ -31,17 +31,14 @@ namespace csSuido
                 1234, "ﾏﾙﾏﾙｷﾞﾝｺｳ", "○○町簡易水道組合", "ﾏﾙﾏﾙﾁﾖｳｶﾝｲｽｲﾄﾞｳｸﾐｱｲ", "1234567", "0000000001", "FURIKAE.TXT", 0, 0, 1, 0);
             DbFunc.exec("insert into branch values (?,?,?,?,?)", 1, 1234, 1, "本店", "ﾎﾝﾃﾝ");
 
-            // 見本の顧客と最初の検針データ（最終行）
+            // 見本の顧客と最初の検針データ（最終行）は、顧客の新規登録と同じに登録する
             object[,] cstms = { { 1, "山田　太郎", 0, "", "", "" }, { 2, "鈴木　花子", 1, "鈴木　花子", "ｽｽﾞｷ ﾊﾅｺ", "0011234567" }, { 3, "佐藤　次郎", 0, "", "", "" } };
-            DateTime d = DateTime.Today.AddMonths(-1);
+            string d = DateTime.Today.AddMonths(-1).ToString("yyyy/MM/dd");
             for (int i = 0; i < cstms.GetLength(0); i++)
             {
-                DbFunc.exec(@"insert into cstminfo (cstmid,name,koza,k_name,kana,k_num,rank,rank2,kensinjun,meterNo,tel,addr12,no_zan,nyukin_plan_month,syugoflag)
-                    values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)",
-                    cstms[i, 0], cstms[i, 1], cstms[i, 2], cstms[i, 3], cstms[i, 4], cstms[i, 5], 0, 0, cstms[i, 0],
-                    "M-000" + cstms[i, 0], "000-000-000" + cstms[i, 0], "○○町" + cstms[i, 0] + "番地", 0, 0, 0);
-                DbFunc.exec(@"insert into data (cstmid,検針日,予想日,指針,消費量,平均,料金,前月残,差引残,nyukin_plan,chng,lastflag,gesui)
-                    values (?,?,?,?,?,?,?,?,?,?,?,?,?)", cstms[i, 0], d, d, 100, 0, 0, 0, 0, 0, 0, "", 1, 0);
+                // FormCstmReg.cols の順
+                FormCstmReg.sinki(cstms[i, 0].ToString(), d, "100", new object[] { cstms[i, 1], "", "000-000-000" + cstms[i, 0], "",
+                    "○○町" + cstms[i, 0] + "番地", "M-000" + cstms[i, 0], "", cstms[i, 3], cstms[i, 4], cstms[i, 5], 0, 0, cstms[i, 2], 0, 0 });
             }
         }
 
