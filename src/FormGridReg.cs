@@ -38,16 +38,27 @@ namespace csSuido
         void add(DataGridView grid, Label label, string title, string sql)
         {
             label.Text = title;
-            tables.Add(DbFunc.table(sql));
+            DataTable t = DbFunc.table(sql);
+            tables.Add(t);
             adapters.Add(DbFunc.adpt);
             DbFunc.cmbldr(DbFunc.adpt);
-            grid.DataSource = tables[tables.Count - 1];
+            // Mono の表は DataTable につなぐと２つ目の新しい行で落ちるので、つながずに値を文字で入れ、保存で DataTable に戻す
+            foreach (DataColumn c in t.Columns) grid.Columns.Add(c.ColumnName, c.ColumnName);
+            foreach (DataRow r in t.Rows) grid.Rows[grid.Rows.Add(r.ItemArray.Select(v => Convert.ToString(v)).ToArray())].Tag = r;
             grids.Add(grid);
         }
 
-        static bool empty(DataRow r)
+        // 表の行を DataTable に戻す（表で消した行は消し、何も入れていない新しい行は入れない）
+        static void toTable(DataGridView grid, DataTable t)
         {
-            return r.ItemArray.All(v => v is DBNull);
+            List<DataGridViewRow> rows = grid.Rows.Cast<DataGridViewRow>().Where(g => !g.IsNewRow).ToList();
+            foreach (DataRow r in t.Select()) if (!rows.Any(g => g.Tag == r)) r.Delete();
+            foreach (DataGridViewRow g in rows)
+            {
+                object[] v = g.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value) == "" ? DBNull.Value : c.Value).ToArray();
+                if (g.Tag != null) ((DataRow)g.Tag).ItemArray = v;
+                else if (!v.All(x => x is DBNull)) g.Tag = t.Rows.Add(v);
+            }
         }
 
         // 保存した後に、読み込み直す設定があれば読み込む
@@ -60,23 +71,16 @@ namespace csSuido
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // 編集中のセルと行も表に入れる（何も入れていない新しい行は入れない）
-            for (int i = 0; i < grids.Count; i++)
-            {
-                grids[i].EndEdit();
-                if (grids[i].CurrentRow != null && !grids[i].CurrentRow.IsNewRow) BindingContext[tables[i]].EndCurrentEdit();
-            }
-            // 番号の重複や空欄で書けない行があれば、何も変えない
+            // 番号の重複や空欄、数字の欄の文字で書けない行があれば、何も変えない
             DbFunc.sTrans = DbFunc.cn.BeginTransaction();
             try
             {
                 for (int i = 0; i < tables.Count; i++)
                 {
+                    grids[i].EndEdit();
+                    toTable(grids[i], tables[i]);
                     DataTable changes = tables[i].GetChanges();
-                    if (changes == null) continue;
-                    // 何も入れていない新しい行は入れない（Mono の表では、新しい行に入ると空の行もできる）
-                    foreach (DataRow r in changes.Select("", "", DataViewRowState.Added)) if (empty(r)) changes.Rows.Remove(r);
-                    adapters[i].Update(changes);
+                    if (changes != null) adapters[i].Update(changes);
                 }
                 DbFunc.sTrans.Commit();
             }
@@ -86,11 +90,7 @@ namespace csSuido
                 MessageBox.Show("保存できませんでした\n\n" + ex.Message);
                 return;
             }
-            foreach (DataTable t in tables)
-            {
-                t.AcceptChanges();
-                foreach (DataRow r in t.Select()) if (empty(r)) t.Rows.Remove(r);
-            }
+            foreach (DataTable t in tables) t.AcceptChanges();
             saved();
             MessageBox.Show("保存しました");
         }

@@ -32,9 +32,18 @@ namespace csSuido.Tests
             return texts;
         }
 
-        static DataTable table(Form f, string grid)
+        static DataGridViewRowCollection grid(Form f, string grid)
         {
-            return (DataTable)Ui.Get<DataGridView>(f, grid).DataSource;
+            return Ui.Get<DataGridView>(f, grid).Rows;
+        }
+
+        // 表の新しい行を選んで、キーボードで打つ
+        static void typeNewRow(Form f, string keys)
+        {
+            DataGridView g = Ui.Get<DataGridView>(f, "dataGridView1");
+            g.Focus();
+            g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[0];
+            Ui.Type(keys);
         }
 
         static object[] rows(string sql)
@@ -44,60 +53,66 @@ namespace csSuido.Tests
         }
 
         [Fact]
-        public void BankRegisterAddsChangesDeletesAndTheTransferDatePrints()
+        public void BankRegisterTakesTypedBanksChangesDeletesAndTheTransferDatePrints()
         {
             Ui.Run(Ui.NewWorkdir(), m =>
             {
                 Ui.Expect<FormBankMenu>(f =>
                 {
-                    table(f, "dataGridView1").Rows[0]["振替日"] = new DateTime(2031, 3, 15);
-                    table(f, "dataGridView1").Rows.Add(2, "△△銀行", null, 5678);
-                    table(f, "dataGridView1").Rows.Add(3, "××銀行");
-                    table(f, "dataGridView2").Rows.Add(2, 5678, 10, "駅前支店", "ｴｷﾏｴ");
+                    grid(f, "dataGridView1")[0].Cells["振替日"].Value = "2031/03/15";
+                    typeNewRow(f, "2{TAB}BANK2{TAB}{TAB}5678{TAB}");
+                    typeNewRow(f, "3{TAB}BANK3{TAB}");
+                    grid(f, "dataGridView2").Add(2, 5678, 10, "駅前支店", "ｴｷﾏｴ");
                     Ui.Click(f, "btnSave");
                 });
                 Ui.Click(m, "btnBankReg");
                 Assert.Equal("2031/03/15", ConfOpt.banks[1].trnsDate);
+                Assert.Equal(new object[] { "1,○○銀行,1234", "2,BANK2,5678", "3,BANK3," }, rows("select id,銀行名,銀行番号 from Mginko order by id"));
                 Ui.Expect<FormBankMenu>(f =>
                 {
-                    table(f, "dataGridView1").Rows[2].Delete();
-                    table(f, "dataGridView2").Rows[0]["name"] = "本店営業部";
+                    grid(f, "dataGridView1").RemoveAt(2);
+                    grid(f, "dataGridView2")[0].Cells["name"].Value = "本店営業部";
                     Ui.Click(f, "btnSave");
                 });
                 Ui.Click(m, "btnBankReg");
-                Assert.Equal(new object[] { "1,○○銀行", "2,△△銀行" }, rows("select id,銀行名 from Mginko order by id"));
+                Assert.Equal(new object[] { "1,○○銀行", "2,BANK2" }, rows("select id,銀行名 from Mginko order by id"));
                 Assert.Equal(new object[] { "1,1,本店営業部", "2,10,駅前支店" }, rows("select bankid,branchnum,name from branch order by bankid"));
+                Assert.Equal(new[] { "保存しました", "保存しました" }, Ui.Messages);
                 Assert.Contains("振替予定日は 03月15日です", bill(m, "2", "btnBill3")[0]);
             });
         }
 
         [Fact]
-        public void AreaRegisterStoresRowsAndAFailingSaveChangesNothing()
+        public void AreaRegisterTakesTypedRowsAndAFailingSaveChangesNothing()
         {
             Ui.Run(Ui.NewWorkdir(), m =>
             {
                 Ui.Expect<FormAreaMenu>(f =>
                 {
-                    table(f, "dataGridView1").Rows.Add(1, 1, "東地区");
-                    table(f, "dataGridView1").Rows.Add(2, 2, "西地区");
+                    typeNewRow(f, "1{TAB}1{TAB}East{TAB}2{TAB}2{TAB}West{TAB}3{TAB}3{TAB}South{TAB}");
                     Ui.Click(f, "btnSave");
                 });
                 Ui.Click(m, "btnAreaReg");
+                Assert.Equal(new object[] { "1,1,East", "2,2,West", "3,3,South" }, rows("select * from Tarea order by id"));
                 Ui.Expect<FormAreaMenu>(f =>
                 {
-                    DataTable t = table(f, "dataGridView1");
-                    t.Rows[0]["name"] = "東部";
-                    t.Rows[1].Delete();
+                    DataGridViewRowCollection g = grid(f, "dataGridView1");
+                    g[0].Cells["name"].Value = "東部";
+                    g.RemoveAt(1);
                     Ui.Click(f, "btnSave");
-                    // 番号の重複：他の変更も書かない
-                    t.Rows[0]["name"] = "北部";
-                    t.Rows.Add(1, 3, "南地区");
-                    Ui.Click(f, "btnSave");
+                    // 番号の重複、数字の欄の文字：他の変更も書かない
+                    g[0].Cells["name"].Value = "北部";
+                    foreach (object[] v in new[] { new object[] { 1, 4, "西地区" }, new object[] { 4, "x", "西地区" } })
+                    {
+                        int i = g.Add(v);
+                        Ui.Click(f, "btnSave");
+                        g.RemoveAt(i);
+                    }
                 });
                 Ui.Click(m, "btnAreaReg");
-                Assert.Equal("保存しました", Ui.Messages[0]);
-                Assert.StartsWith("保存できませんでした", Ui.Messages[2]);
-                Assert.Equal(new object[] { "1,1,東部" }, rows("select * from Tarea"));
+                Assert.Equal("保存しました", Ui.Messages[1]);
+                Assert.Equal(2, Ui.Messages.Skip(2).Count(s => s.StartsWith("保存できませんでした")));
+                Assert.Equal(new object[] { "1,1,東部", "3,3,South" }, rows("select * from Tarea order by id"));
             });
         }
 
@@ -108,11 +123,11 @@ namespace csSuido.Tests
             {
                 Ui.Expect<FormAddressMenu>(f =>
                 {
-                    table(f, "dataGridView1").Rows.Add(1, "○○町");
+                    grid(f, "dataGridView1").Add(1, "○○町");
                     // 何も入れていない新しい行は入れない
-                    table(f, "dataGridView1").Rows.Add();
-                    table(f, "dataGridView2").Rows.Add(1, 1, "本町", 1);
-                    table(f, "dataGridView2").Rows.Add(1, 2, "新町", 2);
+                    grid(f, "dataGridView1").Add();
+                    grid(f, "dataGridView2").Add(1, 1, "本町", 1);
+                    grid(f, "dataGridView2").Add(1, 2, "新町", 2);
                     Ui.Click(f, "btnSave");
                 });
                 Ui.Click(m, "btnAddr4Cstm");

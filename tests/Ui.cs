@@ -144,6 +144,35 @@ namespace csSuido.Tests
             throw new Exception("印刷されませんでした");
         }
 
+        // フォーカスのあるコントロールにキーを打つ（SendKeys の書き方）。ウィンドウマネージャの無い Xvfb には今の窓が無く SendKeys は送れないので、
+        // 同じキーの事象を送り、プログラムのメッセージループと同じに前処理（Tab など）をさせて処理する
+        public static void Type(string keys)
+        {
+            const BindingFlags S = BindingFlags.Static | BindingFlags.NonPublic;
+            Type x = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            typeof(SendKeys).GetMethod("Parse", S).Invoke(null, new object[] { keys });
+            System.Collections.Queue q = (System.Collections.Queue)typeof(SendKeys).GetField("keys", S).GetValue(null);
+            KeyFilter filter = new KeyFilter();
+            Application.AddMessageFilter(filter);
+            // キーは一つずつ、その時にフォーカスのあるコントロールに
+            while (q.Count > 0)
+            {
+                System.Collections.Queue one = new System.Collections.Queue(new[] { q.Dequeue() });
+                x.GetMethod("SendInput", S).Invoke(null, new[] { x.GetMethod("GetFocus", S).Invoke(null, null), one });
+                Application.DoEvents();
+            }
+            Application.RemoveMessageFilter(filter);
+        }
+
+        class KeyFilter : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                Control c = Control.FromHandle(m.HWnd);
+                return m.Msg >= 0x100 && m.Msg <= 0x108 && c != null && c.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed;
+            }
+        }
+
         // テキストボックスなどに入力して Enter を押す
         public static void Enter(object f, string name, string text)
         {
