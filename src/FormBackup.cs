@@ -129,8 +129,10 @@ namespace csSuido
             // Only the first character is kept; driveCheck also sets budrive, so the backup and
             // list code must call it before building any path.
             budrive = textBoxDrive.Text.Substring(0, 1);
-            DriveInfo drive = new DriveInfo(budrive);
-            if (!drive.IsReady)
+            // Mono では無いドライブ名の DriveInfo は例外になる（Windows では準備のできていないドライブ）
+            DriveInfo drive = null;
+            try { drive = new DriveInfo(budrive); } catch (ArgumentException) { }
+            if (drive == null || !drive.IsReady)
             {
                 MessageBox.Show("転送先ドライブの準備ができていません");
                 textBoxDrive.Focus();

@@ -51,12 +51,12 @@ namespace csSuido
             {
                 if (localmode == "syukin") bookPayment(v); else bookReading(v);
             }
-            if (localmode == "kensin")
+            if (localmode != "rescue")
             {
-                // 読んだファイルは handyDataTmp に移す（レスキューモードで読み直す）
+                // 読んだファイルは消す（二度は記帳しない）。検針結果は handyDataTmp に移す（レスキューモードで読み直す）
                 foreach (string f in files)
                 {
-                    File.Copy(f, ConfOpt.workdir + "\\handyDataTmp\\" + Path.GetFileName(f), true);
+                    if (localmode == "kensin") File.Copy(f, ConfOpt.workdir + "\\handyDataTmp\\" + Path.GetFileName(f), true);
                     File.Delete(f);
                 }
             }

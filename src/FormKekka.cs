@@ -82,13 +82,9 @@ namespace csSuido
             int ok = 0, ng = 0;
             foreach (int[] r in recs)
             {
-                if (r[2] != 0)
-                {
-                    ng++;
-                    continue;
-                }
-                DbFunc.exec("update data set 振替済日=?, 振替済額=? where cstmid=? and lastflag=1", hikiDate.ToString("MM/dd"), r[1], r[0]);
-                ok++;
+                // 顧客番号の無い記録は振替不能に数える
+                if (r[2] == 0 && DbFunc.exec("update data set 振替済日=?, 振替済額=? where cstmid=? and lastflag=1", hikiDate.ToString("MM/dd"), r[1], r[0]) > 0) ok++;
+                else ng++;
             }
             listUp();
             MessageBox.Show(string.Format("振替済 {0}件、振替不能 {1}件を取り込みました", ok, ng));

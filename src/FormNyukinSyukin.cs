@@ -33,7 +33,7 @@ namespace csSuido
             dataGridView1.Rows.Clear();
             foreach (DataRow r in cstms().Rows)
             {
-                dataGridView1.Rows.Add(true, string.Format(ConfOpt.cstmidFmt, r[0]), r[1], r[2]);
+                dataGridView1.Rows.Add(true, string.Format(ConfOpt.cstmidFmt, r[0]), r[1], r[2].ToString());
             }
         }
 

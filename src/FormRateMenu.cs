@@ -26,16 +26,21 @@ namespace csSuido
 
         private void FormRateMenu_Load(object sender, EventArgs e)
         {
-            colDate.DefaultCellStyle.Format = "yyyy/MM/dd";
-            foreach (DataRow r in DbFunc.table("select rank,[index],rateAry,tanka from " + tTable + " order by rank,[index]").Rows) steps.Add(r.ItemArray);
+            foreach (DataRow r in DbFunc.table("select rank,[index],rateAry,tanka from " + tTable + " order by rank,[index]").Rows) steps.Add(cells(r));
             foreach (DataRow r in DbFunc.table("select rank,料金種別,十円単位,四捨五入,基本料金,改定年月日,tyosei_each from " + mTable + " order by rank").Rows)
-                dataGridView1.Rows.Add(r.ItemArray);
+                dataGridView1.Rows.Add(cells(r));
             dataGridView1_CurrentCellChanged(null, null);
         }
 
         static string text(object o)
         {
-            return o == null ? "" : o.ToString().Trim();
+            return o is DateTime ? ((DateTime)o).ToString("yyyy/MM/dd") : o == null ? "" : o.ToString().Trim();
+        }
+
+        // 読んだ値は新しい行と同じに文字（空は null）にする（Mono の表は、数の値の上に打った数でない文字を捨てる）
+        static object[] cells(DataRow r)
+        {
+            return Array.ConvertAll(r.ItemArray, v => v is DBNull ? null : text(v));
         }
 
         // 見せている段階を控える

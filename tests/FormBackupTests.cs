@@ -20,6 +20,10 @@ namespace csSuido.Tests
                 {
                     Ui.Expect<FormBackup>(f =>
                     {
+                        // ここに無いドライブ
+                        Ui.Get<TextBox>(f, "textBoxDrive").Text = "Z";
+                        Ui.Click(f, "buttonBackUp");
+                        Assert.True(f.Visible);
                         Ui.Get<TextBox>(f, "textBoxDrive").Text = "/";
                         Ui.Click(f, "buttonBackUp");
                         Ui.Click(f, "buttonClose");
@@ -45,8 +49,8 @@ namespace csSuido.Tests
                     });
                     Ui.Click(m, "復元ToolStripMenuItem");
                     Assert.False(File.Exists(file));
-                    Assert.Equal(new[] { "バックアップファイルを作成しました", "復元するファイルをリストから選択してください" }, Ui.Messages.Take(2));
-                    Assert.StartsWith("復元しました", Ui.Messages[3]);
+                    Assert.Equal(new[] { "転送先ドライブの準備ができていません", "バックアップファイルを作成しました", "復元するファイルをリストから選択してください" }, Ui.Messages.Take(3));
+                    Assert.StartsWith("復元しました", Ui.Messages[4]);
                     Assert.Equal("削除するファイルをリストから選択してください", Ui.Messages.Last());
                     DbFunc.open();
                     Assert.Equal(1, DbFunc.scalar("select count(*) from cstminfo where cstmid=3"));

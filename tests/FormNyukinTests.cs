@@ -120,19 +120,28 @@ namespace csSuido.Tests
         }
 
         [Fact]
-        public void CollectionRefusesABadAmountAndBooksNothing()
+        public void CollectionRefusesAnEmptiedAmountAndBooksATypedOne()
         {
             Ui.Run(Ui.NewWorkdir(), m =>
             {
-                zan(1, 3000); zan(3, 2000);
+                zan(1, 3000); zan(3, 2500);
                 Ui.Expect<FormNyukinSyukin>(f =>
                 {
-                    Ui.Get<DataGridView>(f, "dataGridView1").Rows[1].Cells[3].Value = "２千";
+                    DataGridView g = Ui.Get<DataGridView>(f, "dataGridView1");
+                    // 印の付いた 0003 の金額を消すと断り、何も記帳しない。打った金額はそのまま記帳する
+                    g.Focus();
+                    g.CurrentCell = g.Rows[1].Cells[3];
+                    Ui.Type("{F2}{BACKSPACE 4}{ENTER}");
+                    Ui.Click(f, "btnNyukin");
+                    g.Focus();
+                    g.CurrentCell = g.Rows[1].Cells[3];
+                    Ui.Type("2000{ENTER}");
                     Ui.Click(f, "btnNyukin");
                 });
                 Ui.Click(m, "btnNyukinSyukin");
-                Assert.Equal(new[] { "0003 の金額の入力ミスです" }, Ui.Messages);
-                Assert.Equal("0 3000", last("集金額||' '||差引残", 1));
+                Assert.Equal(new[] { "0003 の金額の入力ミスです", "2 件入金しました" }, Ui.Messages);
+                Assert.Equal("3000 0", last("集金額||' '||差引残", 1));
+                Assert.Equal("2000 500", last("集金額||' '||差引残", 3));
             });
         }
 

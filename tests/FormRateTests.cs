@@ -45,12 +45,20 @@ namespace csSuido.Tests
                 {
                     DataGridView kinds = Ui.Get<DataGridView>(f, "dataGridView1"), steps = Ui.Get<DataGridView>(f, "dataGridView2");
                     Assert.Equal(3, steps.Rows.Count - 1);
-                    kinds.Rows[0].Cells[4].Value = "2000";
                     steps.Rows[2].Cells[2].Value = "300";
+                    // 読み込んだ基本料金の上に打つ：数でなければ断って何も書かない
+                    kinds.Focus();
+                    kinds.CurrentCell = kinds.Rows[0].Cells[4];
+                    Ui.Type("abc{TAB}");
+                    Ui.Click(f, "btnSave");
+                    Assert.Equal("1000.0,200.0", DbFunc.scalar("select 基本料金 || ',' || tanka from Mryokinsyubetu, Tryokin where [index]=2"));
+                    kinds.Focus();
+                    kinds.CurrentCell = kinds.Rows[0].Cells[4];
+                    Ui.Type("2000{TAB}");
                     Ui.Click(f, "btnSave");
                 });
                 Ui.Click(m, "btnRateMenu");
-                Assert.Equal("保存しました", Ui.Messages[0]);
+                Assert.Equal(new[] { "未入力か入力ミスの項目があります", "保存しました" }, Ui.Messages);
                 Assert.Equal("5500", Kensin(m, "0001", "125")[0]);
             });
         }

@@ -157,6 +157,28 @@ namespace csSuido.Tests
         }
 
         [Fact]
+        public void KekkaImportCountsAnUnknownCustomerAsNotTransferred()
+        {
+            string w = Ui.NewWorkdir();
+            Ui.Run(w, m =>
+            {
+                requestAndReturn(w);
+                // 0003 の記録を、顧客番号 0009 で振替済（0）にする
+                byte[] b = File.ReadAllBytes(w + "/csv/KEKKA.TXT");
+                b[244 + 110] = (byte)'9';
+                b[244 + 111] = (byte)'0';
+                File.WriteAllBytes(w + "/csv/KEKKA.TXT", b);
+                Ui.Expect<FormKekka>(f =>
+                {
+                    expectOpen("KEKKA.TXT");
+                    Ui.Click(f, "btnImport");
+                });
+                Ui.Click(m, "fDデータから取込ToolStripMenuItem");
+                Assert.Equal("振替済 1件、振替不能 1件を取り込みました", Ui.Messages[1]);
+            });
+        }
+
+        [Fact]
         public void KekkaListsEachTransferCustomerWithItsResult()
         {
             Ui.Run(Ui.NewWorkdir(), m =>
