@@ -70,16 +70,16 @@ namespace csSuido
             // file.
             buttonBackUp.Enabled = false;
 
-            if (!Directory.Exists(budrive + budir))
-            {
-                Directory.CreateDirectory(budrive + budir);
-            }
             // ToShortDateString follows the current culture; with a yyyy/MM/dd culture the slashes
             // become dots (e.g. csSuido2024.05.01.mdb), so one backup per day and a second run the
             // same day overwrites it.
             string dirName = "\\csSuido" + DateTime.Today.ToShortDateString().Replace("/",".") + ".mdb";
             try
             {
+                if (!Directory.Exists(budrive + budir))
+                {
+                    Directory.CreateDirectory(budrive + budir);
+                }
                 File.Copy(ConfOpt.workdir + @"\data\csSuido.mdb", budrive + budir + dirName, true);
                 updateListBox();
                 MessageBox.Show("バックアップファイルを作成しました");
@@ -129,7 +129,7 @@ namespace csSuido
             // Only the first character is kept; driveCheck also sets budrive, so the backup and
             // list code must call it before building any path.
             budrive = textBoxDrive.Text.Substring(0, 1);
-            // Mono では無いドライブ名の DriveInfo は例外になる（Windows では準備のできていないドライブ）
+            // 数字や記号、Mono では無いドライブ名の DriveInfo は例外になる（Windows では準備のできていないドライブ）
             DriveInfo drive = null;
             try { drive = new DriveInfo(budrive); } catch (ArgumentException) { }
             if (drive == null || !drive.IsReady)

@@ -581,8 +581,8 @@ namespace csSuido {
 			if( hyo ) {
 				upd="";
 				if( radioButton2.Checked ) {
-					// Meter-number order is used only for lists. Bills and slips always use
-					// customer-number order.
+					// Meter-number order is used only for lists and reading slips. Bills always
+					// use customer-number order.
 					ordby = " order by c.meterNo, d.cstmid ";
 				}
 			}
@@ -771,7 +771,7 @@ namespace csSuido {
 		// 三分割の検針票の印字
 		private void btnDenpyo3_Click( object sender, EventArgs e ) {
 			billType = "denpyo";
-			hyo = false;
+			hyo = true;
 			pos = 0; endPos = 10000; 
 			if( billprncommon()==false ) return;
 
@@ -993,10 +993,10 @@ namespace csSuido {
 					y3 = ypos-adjst;
 					y4 = y3+X; 
 					float yposTbl = ypos;
-					// Ten ruled rows, or eleven in the split layout. The text below must fit
+					// Ten ruled rows, or twelve in the split layout. The text below must fit
 					// within these rows, or it runs past the frame.
 					int lastln = 10; // 請求書は10行
-					if( kihon ) lastln = 11;
+					if( kihon ) lastln = 12;
 					for( int ln=0; ln<lastln; ln++ ) {
 						y3 = y3 + X;
 						y4 = y4 + X;
@@ -1285,10 +1285,10 @@ namespace csSuido {
 			LRCPT  -= 40.0f;
 
 			float ypos, y3, y4;
-			float xchng = 0.0f; // 領収証のメータ交換の位置
 			int line;
 			while( pos<dtbl.Rows.Count ) {
 				if( pos >= endPos ) break;
+				float xchng = 0.0f; // 領収証のメータ交換の位置
 				string cstm = String.Format(cstmidFmt, dtbl.Rows[pos]["cstmid"] );
 				float L1 = 32.0f; // 番号、氏名
 				float L2 = L1+20.0f;
@@ -1362,9 +1362,6 @@ namespace csSuido {
 					oldS = dtbl.Rows[pos]["旧指針"].ToString();
 					newS = dtbl.Rows[pos]["新指針"].ToString();
 				}
-				// The meter-change note for the bill is placed 50 to the right of xchng, which the
-				// receipt block sets.
-				float xchng2 = xchng + HDR + 50.0f;
 				y3 = ypos - adjst;
 				y4 = y3 + Y;
 				string trnsDate = "";
@@ -1514,13 +1511,20 @@ namespace csSuido {
 					y3 = ypos - adjst;
 					y4 = y3 + Y;
 				}
+				// The meter-change note for the bill is placed 50 to the right of xchng, which the
+				// receipt block sets (0 without a receipt).
+				float xchng2 = xchng + HDR + 50.0f;
 				// An already-issued bill skips the customer without drawing. For bills pageCount
-				// still advances, so that slot stays blank. For reading slips it does not, so the
-				// next customer takes the slot.
+				// still advances, so that slot stays blank, and a full sheet turns the page. For
+				// reading slips it does not, so the next customer takes the slot.
 				if( checkBoxOmitBill.Checked && dtbl.Rows[pos]["請求発行済"].ToString()=="1" ) {
 					// ハンディで発行済の場合は印字しない
 					pos++;
 					if( billType == "bill" ) pageCount++;
+					if( billType == "bill" && pageCount >= 2 && pos < dtbl.Rows.Count ) {
+						e.HasMorePages = true;
+						return;
+					}
 				} else {
 					// 請求書、検針票
 					e.Graphics.DrawString( title, ft_kaisya, Brushes.Black, XTITLE, ypos );
@@ -1564,7 +1568,7 @@ namespace csSuido {
 					e.Graphics.DrawString( dtbl.Rows[pos]["指針"].ToString().PadLeft(line)+" m3", ft_hsg, Brushes.Black, X5, ypos );
 					ypos += Y;
 					e.Graphics.DrawString( "前回指針(", ft_m, Brushes.Black, X2, ypos );
-					e.Graphics.DrawString( dtbl.Rows[pos]["前検針日"].ToString()+")", ft_m, Brushes.Black, X3, ypos );
+					e.Graphics.DrawString( ymdl+")", ft_m, Brushes.Black, X3, ypos );
 					e.Graphics.DrawString( dtbl.Rows[pos]["前指針"].ToString().PadLeft(line)+" m3", ft_hsg, Brushes.Black, X5, ypos );
 					ypos += Y;
 					e.Graphics.DrawString( "使 用 量", ft_m, Brushes.Black, X2, ypos );

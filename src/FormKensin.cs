@@ -237,7 +237,7 @@ namespace csSuido
             {
                 return;
             }
-            if (tBxRyokin.Text.Trim() == "")
+            if (tBxRyokin2.Text.Trim() == "")
             {
                 return;
             }

@@ -153,14 +153,16 @@ namespace csSuido
 
 			cnStr=ConfOpt.cnStr;
 			// The named mutex is per machine session. When a second instance fails to get it,
-			// Close is called but Load keeps running to its end, so the DB opens and the cleanup
-			// deletes below still run in that instance.
+			// Close is called and Load returns, so that instance neither opens the DB nor, on
+			// closing, writes the settings or compacts the DB.
 			mut = new Mutex(false, "myMutexSuido");
 			// ミューテックスに排他権を求める 
 			if (mut.WaitOne(0, false) == false)
 			{
 				MessageBox.Show("すでに起動しています");
+				mut = null;
 				this.Close();
+				return;
 			}
 
 			// From here on the shared DbFunc connection is open; every early return must leave it
@@ -284,7 +286,7 @@ namespace csSuido
 		private void MainForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 
-			CloseCommon();
+			if (mut != null) CloseCommon();
 		}
 		
 		/// <summary>
@@ -311,6 +313,7 @@ namespace csSuido
 				// Any failure in compact, password change or copy-back is only written to the
 				// console; closing goes on and the live database is left untouched unless
 				// File.Copy itself ran.
+				OleDbConnection cn = null;
 				try {
 					JetEngineClass jro = new JetEngineClass();
 					string origin = ConfOpt.cnStr;
@@ -319,7 +322,7 @@ namespace csSuido
 					string dist = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfOpt.workdir + @"\tmp\csSuido.mdb;Mode=Share Exclusive;";
 					jro.CompactDatabase(origin, dist);
 
-					OleDbConnection cn = new OleDbConnection( dist );
+					cn = new OleDbConnection( dist );
 					OleDbCommand cmd = cn.CreateCommand();
 					cn.Open();
 					// Runs against the compacted copy, not the live file, so only the copy loses
@@ -333,6 +336,7 @@ namespace csSuido
 					File.Delete( ConfOpt.workdir + @"\tmp\csSuido.mdb" );
 				}
 				catch ( Exception ex ) {
+					if ( cn != null ) cn.Close();
 					Console.WriteLine( ex );
 				}
 			}
@@ -541,6 +545,7 @@ namespace csSuido
 			FormFromHandy fm=new FormFromHandy("kensin");
 			fm.Font=this.Font;
 			fm.ShowDialog();
+			fm.Dispose();
 			DbFunc.close3();
 			DbFunc.close();
 		}
@@ -816,7 +821,7 @@ namespace csSuido
 		{
 			// Releases the single-instance mutex only after closing has finished, so a new
 			// instance cannot start while the closing-time compaction is running.
-			mut.Close();
+			if (mut != null) mut.Close();
 		}
 
 		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -866,7 +871,7 @@ namespace csSuido
 
 			string n=textBox1.Text.Trim();
 			// An empty search returns at once and leaves the earlier results listed.
-			if(n=="")return;
+			if(n==""){DbFunc.close();return;}
 
 			listBox1.Items.Clear();
 			// The parameter is positional (?), so its name does not matter; cstmid>0 leaves out

@@ -234,55 +234,8 @@ namespace csSuido
                 if (row[2].ToString() == "bankgroup") { bankGroup = true; }
             }
 
-            if (!bankGroup)
-            {
-
-                DbFunc.cmd.CommandText = @"CREATE TABLE bankgroup
-                                        (id  int,
-                                                name TEXT(50),
-                                                PRIMARY KEY(id)
-                                        ) ";
-                DbFunc.cmd.ExecuteNonQuery();
-                DbFunc.cmd.CommandText = "insert into bankgroup values(0,'無所属')";
-                DbFunc.cmd.ExecuteNonQuery();
-                DbFunc.cmd.CommandText = "insert into bankgroup values(1,'広域回収グループ１')";
-                DbFunc.cmd.ExecuteNonQuery();
-                DbFunc.cmd.CommandText = "insert into bankgroup values(2,'広域回収グループ２')";
-                DbFunc.cmd.ExecuteNonQuery();
-                int num = 0;
-                // A count query returns exactly one row, so the loop reads it once. If the value
-                // cannot be parsed, TryParse sets num to 0, which selects the reset branch below.
-                DbFunc.cmd.CommandText = "select count(*) from Mginko where kouiki=1";
-                DbFunc.reader = DbFunc.cmd.ExecuteReader();
-                while (DbFunc.reader.Read())
-                {
-                    int.TryParse(DbFunc.reader[0].ToString(), out num);
-                };
-                DbFunc.reader.Close();
-                if (num > 0)
-                {
-                    // The three updates swap the values 0 and 1 in nokouiki, using 2 as a
-                    // temporary value so the first update is not undone by the second. For example
-                    // a row with 1 becomes 2, then rows with 0 become 1, then the row with 2
-                    // becomes 0. Rows with id 0 or less are left as they are. This runs only when
-                    // Mginko has at least one row with kouiki=1; otherwise every row, including id
-                    // 0, gets 0.
-                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=2 where nokouiki=1  and id>0";
-                    DbFunc.cmd.ExecuteNonQuery();
-                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=1 where nokouiki=0 and id>0";
-                    DbFunc.cmd.ExecuteNonQuery();
-                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=0 where nokouiki=2 and id>0";
-                    DbFunc.cmd.ExecuteNonQuery();
-                }
-                else
-                {
-                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=0";
-                    DbFunc.cmd.ExecuteNonQuery();
-                }
-
-            }
-            // The bankgroup block above and the Mginko column checks further down all assume
-            // Mginko exists. On a database without Mginko, it is only created by the copy from M銀行
+            // The Mginko column checks and the bankgroup block further down all assume Mginko
+            // exists. On a database without Mginko, it is only created by the copy from M銀行
             // further down, so the order of these blocks matters.
             if (!branch)//支店用テーブルがなければ追加する
             {
@@ -425,6 +378,53 @@ namespace csSuido
                 DbFunc.cmd.ExecuteNonQuery();
             }
             taikei.Dispose();
+            if (!bankGroup)
+            {
+
+                DbFunc.cmd.CommandText = @"CREATE TABLE bankgroup
+                                        (id  int,
+                                                name TEXT(50),
+                                                PRIMARY KEY(id)
+                                        ) ";
+                DbFunc.cmd.ExecuteNonQuery();
+                DbFunc.cmd.CommandText = "insert into bankgroup values(0,'無所属')";
+                DbFunc.cmd.ExecuteNonQuery();
+                DbFunc.cmd.CommandText = "insert into bankgroup values(1,'広域回収グループ１')";
+                DbFunc.cmd.ExecuteNonQuery();
+                DbFunc.cmd.CommandText = "insert into bankgroup values(2,'広域回収グループ２')";
+                DbFunc.cmd.ExecuteNonQuery();
+                int num = 0;
+                // A count query returns exactly one row, so the loop reads it once. If the value
+                // cannot be parsed, TryParse sets num to 0, which selects the reset branch below.
+                DbFunc.cmd.CommandText = "select count(*) from Mginko where kouiki=1";
+                DbFunc.reader = DbFunc.cmd.ExecuteReader();
+                while (DbFunc.reader.Read())
+                {
+                    int.TryParse(DbFunc.reader[0].ToString(), out num);
+                };
+                DbFunc.reader.Close();
+                if (num > 0)
+                {
+                    // The three updates swap the values 0 and 1 in nokouiki, using 2 as a
+                    // temporary value so the first update is not undone by the second. For example
+                    // a row with 1 becomes 2, then rows with 0 become 1, then the row with 2
+                    // becomes 0. Rows with id 0 or less are left as they are. This runs only when
+                    // Mginko has at least one row with kouiki=1; otherwise every row, including id
+                    // 0, gets 0.
+                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=2 where nokouiki=1  and id>0";
+                    DbFunc.cmd.ExecuteNonQuery();
+                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=1 where nokouiki=0 and id>0";
+                    DbFunc.cmd.ExecuteNonQuery();
+                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=0 where nokouiki=2 and id>0";
+                    DbFunc.cmd.ExecuteNonQuery();
+                }
+                else
+                {
+                    DbFunc.cmd.CommandText = "update Mginko set nokouiki=0";
+                    DbFunc.cmd.ExecuteNonQuery();
+                }
+
+            }
         }
         /// <summary>
         /// CompactDatabase writes the compacted database to a new file under tmp and fails if that
@@ -444,6 +444,7 @@ namespace csSuido
                     MessageBox.Show(ConfOpt.workdir + @"\tmp\csSuido.mdb が存在します。" + "\n\n削除してから最適化を行ってください。");
                     return;
                 }
+                OleDbConnection cn2 = null;
                 try
                 {
                     JetEngineClass jet = new JetEngineClass();
@@ -452,7 +453,7 @@ namespace csSuido
                     // database opened exclusively.
                     string newS = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfOpt.workdir + @"\tmp\csSuido.mdb;Mode=Share Exclusive;";
                     jet.CompactDatabase(old, newS);
-                    OleDbConnection cn2 = new OleDbConnection(newS);
+                    cn2 = new OleDbConnection(newS);
                     OleDbCommand cmd2 = cn2.CreateCommand();
                     cmd2.CommandText = "ALTER DATABASE PASSWORD DB_PASSWORD_PLACEHOLDER NULL";
                     cn2.Open();
@@ -466,6 +467,7 @@ namespace csSuido
                 }
                 catch (Exception e)
                 {
+                    if (cn2 != null) cn2.Close();
                     MessageBox.Show("エラー: " + e.Message);
                 }
             }
@@ -486,6 +488,7 @@ namespace csSuido
                 {
                     Directory.Delete(ConfOpt.workdir + @"\debug", true);
                 }
+                OleDbConnection cn2 = null;
                 try
                 {
                     Directory.CreateDirectory(ConfOpt.workdir + @"\debug");
@@ -493,7 +496,7 @@ namespace csSuido
                     string old = ConfOpt.cnStr;
                     string newS = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfOpt.workdir + @"\debug\csSuido.mdb;Mode=Share Exclusive;";
                     jet.CompactDatabase(old, newS);
-                    OleDbConnection cn2 = new OleDbConnection(newS);
+                    cn2 = new OleDbConnection(newS);
                     OleDbCommand cmd2 = cn2.CreateCommand();
                     cn2.Open();
                     cmd2.CommandText = "ALTER DATABASE PASSWORD DB_PASSWORD_PLACEHOLDER NULL";
@@ -509,6 +512,7 @@ namespace csSuido
                 }
                 catch (Exception e)
                 {
+                    if (cn2 != null) cn2.Close();
                     MessageBox.Show("エラー: " + e.Message);
                 }
             }

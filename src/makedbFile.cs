@@ -211,18 +211,22 @@ namespace csSuido
             // The statements run in array order with no transaction. If one fails, ExecuteNonQuery
             // throws and every table made before it stays in the file. A later run then fails at
             // the first table that already exists.
-            foreach (string query in sql)
+            try
             {
-                DbFunc.cmd.CommandText = query;
-                // An exception here also skips insertSample and DbFunc.close, so the connection
-                // stays open.
-                DbFunc.cmd.ExecuteNonQuery();
+                foreach (string query in sql)
+                {
+                    DbFunc.cmd.CommandText = query;
+                    // An exception here also skips insertSample; the connection is still closed.
+                    DbFunc.cmd.ExecuteNonQuery();
+                }
+                // Sample data is added only after every table and index exists, so its inserts can
+                // rely on the full schema and its unique keys.
+                insertSample();
             }
-            // Sample data is added only after every table and index exists, so its inserts can
-            // rely on the full schema and its unique keys.
-            insertSample();
-            // Closed only on the success path; see the note on the loop above.
-            DbFunc.close();
+            finally
+            {
+                DbFunc.close();
+            }
 
         }
     }

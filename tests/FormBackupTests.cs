@@ -24,7 +24,12 @@ namespace csSuido.Tests
                         Ui.Get<TextBox>(f, "textBoxDrive").Text = "Z";
                         Ui.Click(f, "buttonBackUp");
                         Assert.True(f.Visible);
+                        // 準備はできているが、フォルダを作れないドライブ
+                        File.WriteAllText("/:", "");
                         Ui.Get<TextBox>(f, "textBoxDrive").Text = "/";
+                        Ui.Click(f, "buttonBackUp");
+                        File.Delete("/:");
+                        Assert.True(Ui.Get<Button>(f, "buttonBackUp").Enabled);
                         Ui.Click(f, "buttonBackUp");
                         Ui.Click(f, "buttonClose");
                     });
@@ -49,8 +54,8 @@ namespace csSuido.Tests
                     });
                     Ui.Click(m, "復元ToolStripMenuItem");
                     Assert.False(File.Exists(file));
-                    Assert.Equal(new[] { "転送先ドライブの準備ができていません", "バックアップファイルを作成しました", "復元するファイルをリストから選択してください" }, Ui.Messages.Take(3));
-                    Assert.StartsWith("復元しました", Ui.Messages[4]);
+                    Assert.Equal(new[] { "転送先ドライブの準備ができていません", Ui.Messages[1], "バックアップファイルを作成しました", "復元するファイルをリストから選択してください" }, Ui.Messages.Take(4));
+                    Assert.StartsWith("復元しました", Ui.Messages[5]);
                     Assert.Equal("削除するファイルをリストから選択してください", Ui.Messages.Last());
                     DbFunc.open();
                     Assert.Equal(1, DbFunc.scalar("select count(*) from cstminfo where cstmid=3"));
@@ -58,6 +63,7 @@ namespace csSuido.Tests
             }
             finally
             {
+                if (File.Exists("/:")) File.Delete("/:");
                 if (Directory.Exists("/:/0csSuidoBU")) Directory.Delete("/:/0csSuidoBU", true);
                 if (Directory.Exists("/:") && !Directory.EnumerateFileSystemEntries("/:").Any()) Directory.Delete("/:");
             }

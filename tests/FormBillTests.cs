@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using csSuido;
@@ -66,6 +67,23 @@ namespace csSuido.Tests
                     Assert.Contains("佐藤", slip4);
                     foreach (string b in new[] { "btnBill3", "btnDenpyo3" })
                         Assert.Contains("振替予定日は " + DateTime.Today.AddDays(10).ToString("M月d日") + "です", Print(f, b, none));
+                });
+            });
+        }
+
+        [Fact]
+        public void FourPartBillLeavesTheSlotOfAnIssuedBillAndTurnsThePage()
+        {
+            Ui.Run(Ui.NewWorkdir(), m =>
+            {
+                FormKensinTests.Kensin(m, "125", "130", "110");
+                DbFunc.open();
+                DbFunc.exec("update data set 請求発行済=1 where cstmid=2 and lastflag=1");
+                Bill(m, "1", "3", f =>
+                {
+                    Ui.Get<CheckBox>(f, "checkBoxOmitBill").Checked = true;
+                    string[] pages = Print(f, "btnBill4", p => { }).Split('\f');
+                    Assert.DoesNotContain("山田", pages.First(p => p.Contains("佐藤")));
                 });
             });
         }

@@ -27,6 +27,33 @@ namespace csSuido.Tests
         }
 
         [Fact]
+        public void StartUpgradesADatabaseWithoutBankgroupAndMginko()
+        {
+            string w = Ui.NewWorkdir();
+            Ui.Run(w, m =>
+            {
+                // 古い形: 銀行は nokouiki の無い M銀行（広域 1）、屋号などは古い名前の表にある
+                DbFunc.open();
+                DbFunc.exec("insert into M銀行 select id,銀行名,振替日,銀行番号,銀行名半角カナ,口座名,口座名半角カナ,口座番号,事業主番号,FDFile名,1 from Mginko");
+                DbFunc.exec("drop table Mginko");
+                DbFunc.exec("drop table bankgroup");
+                foreach (string[] t in new[] { new[] { "MyagoOthItem", "M屋号OthItem" }, new[] { "MareaTanto", "M地区担当" }, new[] { "Mryokinsyubetu", "M料金種別" }, new[] { "Tryokin", "T料金" } })
+                {
+                    DbFunc.exec("drop table " + t[1]);
+                    DbFunc.exec("select * into " + t[1] + " from " + t[0]);
+                    DbFunc.exec("drop table " + t[0]);
+                }
+            });
+            Ui.Run(w, m =>
+            {
+                Assert.Equal("○○町簡易水道組合", ConfOpt.yago[2]);
+                DbFunc.open();
+                Assert.Equal("1,1,0,0", DbFunc.scalar("select nokouiki||','||kouiki||','||kaigyo||','||endoffile from Mginko where id=1"));
+                Assert.Equal(3, DbFunc.scalar("select count(*) from bankgroup"));
+            });
+        }
+
+        [Fact]
         public void ExitStoresFontSizeAndCountsStarts()
         {
             string w = Ui.NewWorkdir();
