@@ -37,24 +37,23 @@ namespace csSuido
                     DbFunc.cmd.ExecuteNonQuery();
                 }
             }
-            list = null;
         }
         public static void checkTbl2()
         {
-            bool b = false;
+            bool kouiki = false;
 
 
             // Checking the schema rows first keeps this method safe to run at every startup: a
             // column is added only when it is not already listed. Every check below follows this
             // pattern.
-            DataTable COLUMN = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "M銀行", null });
-            foreach (DataRow row in COLUMN.Rows)
+            DataTable columns = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "M銀行", null });
+            foreach (DataRow row in columns.Rows)
             {
 
-                if (row["COLUMN_NAME"].ToString() == "kouiki") { b = true; };
+                if (row["COLUMN_NAME"].ToString() == "kouiki") { kouiki = true; };
 
             }
-            if (!b)
+            if (!kouiki)
             {
                 DbFunc.cmd.CommandText = "alter table M銀行 add column kouiki int default 0";
                 DbFunc.cmd.ExecuteNonQuery();
@@ -70,8 +69,8 @@ namespace csSuido
             bool syokai = false;
             bool tansyuku = false;
             bool wareki = false;
-            COLUMN = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "Moptions", null });
-            foreach (DataRow row in COLUMN.Rows)
+            columns = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "Moptions", null });
+            foreach (DataRow row in columns.Rows)
             {
                 if (row["COLUMN_NAME"].ToString() == "wareki") { wareki = true; };
                 if (row["COLUMN_NAME"].ToString() == "orderByPos") { orderByPos = true; };
@@ -110,8 +109,8 @@ namespace csSuido
             }
             bool preSyohi = false;
             bool gesui = false;
-            COLUMN = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "data", null });
-            foreach (DataRow row in COLUMN.Rows)
+            columns = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "data", null });
+            foreach (DataRow row in columns.Rows)
             {
                 if (row["COLUMN_NAME"].ToString() == "preSyohi") { preSyohi = true; };
                 if (row["COLUMN_NAME"].ToString() == "gesui") { gesui = true; };
@@ -129,15 +128,15 @@ namespace csSuido
                 DbFunc.cmd.ExecuteNonQuery();
             }
             bool rank2 = false;
-            bool k_sinceKensinbi = false;
+            bool kensinjun = false;
             bool addr12 = false;
             bool postal = false;
             bool syugoflag = false;
-            COLUMN = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "cstminfo", null });
-            foreach (DataRow row in COLUMN.Rows)
+            columns = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "cstminfo", null });
+            foreach (DataRow row in columns.Rows)
             {
                 if (row["COLUMN_NAME"].ToString() == "rank2") { rank2 = true; };
-                if (row["COLUMN_NAME"].ToString() == "kensinjun") { k_sinceKensinbi = true; };
+                if (row["COLUMN_NAME"].ToString() == "kensinjun") { kensinjun = true; };
                 if (row["COLUMN_NAME"].ToString() == "addr12") { addr12 = true; };
                 if (row["COLUMN_NAME"].ToString() == "posCode") { postal = true; };
                 if (row["COLUMN_NAME"].ToString() == "syugoflag") { syugoflag = true; };
@@ -198,7 +197,7 @@ namespace csSuido
             // When kensinjun is added, every customer with a positive cstmid gets kensinjun equal
             // to its own cstmid, so the starting order follows cstmid. Rows with cstmid 0 or less
             // stay null.
-            if (!k_sinceKensinbi)
+            if (!kensinjun)
             {
                 DbFunc.cmd.CommandText = "alter table cstminfo add column kensinjun int;";
                 DbFunc.cmd.ExecuteNonQuery();
@@ -219,11 +218,11 @@ namespace csSuido
             // The table names are collected once, before any tables are created or dropped. The
             // flags and the tableNames list therefore describe the database as it was at that
             // point.
-            DataTable MdataTbl = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+            DataTable tables = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
             bool branch, Mginko, itaku, Tryokin2, Tarea, bankGroup;
             branch = Mginko = itaku = Tryokin2 = Tarea = bankGroup = false;
             List<string> tableNames = new List<string>();
-            foreach (DataRow row in MdataTbl.Rows)
+            foreach (DataRow row in tables.Rows)
             {
                 tableNames.Add(row[2].ToString());
                 if (row[2].ToString() == "Tarea") { Tarea = true; }
@@ -345,39 +344,39 @@ namespace csSuido
                     }
                 }
             }
-            bool b2, b3, b4;
-            b2 = b3 = b4 = false;
+            bool nokouiki, kaigyo, endoffile;
+            nokouiki = kaigyo = endoffile = false;
             // These columns are checked after the Mginko copy above, so a freshly copied table
             // also gets them.
-            DataTable taikei = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "Mginko", null });
-            foreach (DataRow row in taikei.Rows)
+            DataTable ginkoColumns = DbFunc.cn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new Object[] { null, null, "Mginko", null });
+            foreach (DataRow row in ginkoColumns.Rows)
             {
-                if (row["COLUMN_NAME"].ToString() == "nokouiki") { b2 = true; };
-                if (row["COLUMN_NAME"].ToString() == "kaigyo") { b3 = true; };
-                if (row["COLUMN_NAME"].ToString() == "endoffile") { b4 = true; };
+                if (row["COLUMN_NAME"].ToString() == "nokouiki") { nokouiki = true; };
+                if (row["COLUMN_NAME"].ToString() == "kaigyo") { kaigyo = true; };
+                if (row["COLUMN_NAME"].ToString() == "endoffile") { endoffile = true; };
             }
-            if (!b2)
+            if (!nokouiki)
             {
                 DbFunc.cmd.CommandText = "alter table Mginko add column nokouiki int default 0";
                 DbFunc.cmd.ExecuteNonQuery();
                 DbFunc.cmd.CommandText = "update Mginko set nokouiki=0";
                 DbFunc.cmd.ExecuteNonQuery();
             }
-            if (!b3)
+            if (!kaigyo)
             {
                 DbFunc.cmd.CommandText = "alter table Mginko add column kaigyo int default 0";
                 DbFunc.cmd.ExecuteNonQuery();
                 DbFunc.cmd.CommandText = "update Mginko set kaigyo=0";
                 DbFunc.cmd.ExecuteNonQuery();
             }
-            if (!b4)
+            if (!endoffile)
             {
                 DbFunc.cmd.CommandText = "alter table Mginko add column endoffile int default 0";
                 DbFunc.cmd.ExecuteNonQuery();
                 DbFunc.cmd.CommandText = "update Mginko set endoffile=0";
                 DbFunc.cmd.ExecuteNonQuery();
             }
-            taikei.Dispose();
+            ginkoColumns.Dispose();
             if (!bankGroup)
             {
 
