@@ -1046,7 +1046,7 @@ namespace csSuido {
 							if( ConfOpt.print_other==1 ) {
 								ypos += X;
 								e.Graphics.DrawString( "基本料金（下水）",       ft_m, Brushes.Black, L2, ypos );
-								e.Graphics.DrawString( "0".ToString().PadLeft(line)+" 円",      ft_hsg, Brushes.Black, L6, ypos );
+								e.Graphics.DrawString( "0".PadLeft(line)+" 円",      ft_hsg, Brushes.Black, L6, ypos );
 								ypos += X;
 								e.Graphics.DrawString( "従量料金（下水）",       ft_m, Brushes.Black, L2, ypos );
 								n = 0;
@@ -1434,7 +1434,7 @@ namespace csSuido {
 								if( ConfOpt.print_other==1 ) {
 									ypos += X;
 									e.Graphics.DrawString( "基本料金（下水）", ft_m, Brushes.Black, L2, ypos );
-									e.Graphics.DrawString( "0".ToString().PadLeft(line)+" 円", ft_hsg, Brushes.Black, L6, ypos );
+									e.Graphics.DrawString( "0".PadLeft(line)+" 円", ft_hsg, Brushes.Black, L6, ypos );
 									ypos += X;
 									e.Graphics.DrawString( "従量料金（下水）", ft_m, Brushes.Black, L2, ypos );
 									n = 0;
@@ -1591,7 +1591,7 @@ namespace csSuido {
 							if( ConfOpt.print_other==1 ) {
 								ypos += Y;
 								e.Graphics.DrawString( "基本料金（下水）", ft_m, Brushes.Black, X2, ypos );
-								e.Graphics.DrawString( "0".ToString().PadLeft(line)+" 円", ft_hsg, Brushes.Black, X6, ypos );
+								e.Graphics.DrawString( "0".PadLeft(line)+" 円", ft_hsg, Brushes.Black, X6, ypos );
 								ypos += Y;
 								e.Graphics.DrawString( "従量料金（下水）", ft_m, Brushes.Black, X2, ypos );
 								n = 0;

@@ -251,7 +251,7 @@ namespace csSuido
 				if(fi<9||fi>14){
 					fs="12";
 				}else{
-					fs=((float)fi).ToString();
+					fs=fi.ToString();
 				}
 				
 			}			
@@ -775,9 +775,9 @@ namespace csSuido
 			ConfOpt.fontSize=formFontSize;
 			// Charset 128 is the Shift-JIS charset that the Japanese face needs; dialogs take
 			// this.Font when they open, so a change applies only to dialogs opened after it.
-			Font = new Font("ＭＳ ゴシック",formFontSize,FontStyle.Bold,GraphicsUnit.Point,((System.Byte)(128)));
-			this.menuStrip1.Font = new Font("ＭＳ ゴシック",formFontSize,FontStyle.Bold,GraphicsUnit.Point,((System.Byte)(128)));
-			this.toolStripComboBox1.Font=new Font("ＭＳ ゴシック",formFontSize,FontStyle.Bold,GraphicsUnit.Point,((System.Byte)(128)));
+			Font = new Font("ＭＳ ゴシック",formFontSize,FontStyle.Bold,GraphicsUnit.Point,128);
+			this.menuStrip1.Font = new Font("ＭＳ ゴシック",formFontSize,FontStyle.Bold,GraphicsUnit.Point,128);
+			this.toolStripComboBox1.Font=new Font("ＭＳ ゴシック",formFontSize,FontStyle.Bold,GraphicsUnit.Point,128);
 
 		}
 
@@ -829,7 +829,7 @@ namespace csSuido
 			Graphics g=e.Graphics;
 			Pen p=Pens.Black;
 			g.DrawRectangle(p,0,0,745,393);
-			g.DrawRectangle(p,(float)39.3,(float)39.3,393,393);
+			g.DrawRectangle(p,39.3f,39.3f,393,393);
 
 		}
 
