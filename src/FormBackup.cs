@@ -73,14 +73,14 @@ namespace csSuido
             // ToShortDateString follows the current culture; with a yyyy/MM/dd culture the slashes
             // become dots (e.g. csSuido2024.05.01.mdb), so one backup per day and a second run the
             // same day overwrites it.
-            string dirName = "\\csSuido" + DateTime.Today.ToShortDateString().Replace("/",".") + ".mdb";
+            string fileName = "\\csSuido" + DateTime.Today.ToShortDateString().Replace("/",".") + ".mdb";
             try
             {
                 if (!Directory.Exists(budrive + budir))
                 {
                     Directory.CreateDirectory(budrive + budir);
                 }
-                File.Copy(ConfOpt.workdir + @"\data\csSuido.mdb", budrive + budir + dirName, true);
+                File.Copy(ConfOpt.workdir + @"\data\csSuido.mdb", budrive + budir + fileName, true);
                 updateListBox();
                 MessageBox.Show("バックアップファイルを作成しました");
             }

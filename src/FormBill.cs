@@ -1130,9 +1130,9 @@ namespace csSuido {
 						}
 						comment = comment1 + "\n" + comment;
 						ypos += X;
-						float hit = X*8.0f-10.0f;
+						float height = X*8.0f-10.0f;
 						// Mono の印刷は枠の切り取りがずれてコメントが消えるので、枠で切らない
-						e.Graphics.DrawString( comment, ft_h, Brushes.Black, MySub.rct( Lif+5, ypos, Lright-Lif-10, hit ), new StringFormat( StringFormatFlags.NoClip ) );
+						e.Graphics.DrawString( comment, ft_h, Brushes.Black, MySub.rct( Lif+5, ypos, Lright-Lif-10, height ), new StringFormat( StringFormatFlags.NoClip ) );
 					}
 					// Sections are anchored at fixed heights instead of following the text. After
 					// the slip ypos is 380, after the receipt 760, and mojikanAll is added on top.
@@ -1689,12 +1689,12 @@ namespace csSuido {
 						// the three-part layout.
 						comment = comment1 + comment;
 						ypos += YS;
-						float hit = 50.0f;
+						float height = 50.0f;
 						// Without the person line, the comment box gets that line's height as
 						// well.
-						if( tantoLocal == "担当者:" ) hit += YS;
+						if( tantoLocal == "担当者:" ) height += YS;
 						// 枠で切らない（3分割と同じ）
-						e.Graphics.DrawString( comment, ft_h, Brushes.Black, MySub.rct( X1, ypos, 280.0f, hit ), new StringFormat( StringFormatFlags.NoClip ) );
+						e.Graphics.DrawString( comment, ft_h, Brushes.Black, MySub.rct( X1, ypos, 280.0f, height ), new StringFormat( StringFormatFlags.NoClip ) );
 					}
 					pos++;
 					pageCount++;

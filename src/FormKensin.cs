@@ -419,13 +419,13 @@ namespace csSuido
 
             // The balance after this reading is the carried balance plus this period's water and
             // sewer charges.
-            int tmp2 = ryokin + ryokin2;
+            int gokei = ryokin + ryokin2;
 
-            zan2 = zan + tmp2;
+            zan2 = zan + gokei;
 
             // kdate needs at least 10 characters, and the appended row lands at index rowNum,
             // which is then highlighted and scrolled to.
-            dataGridView1.Rows.Add(kdate.Substring(0, 10), meter.ToString("0.0"), syohi.ToString("0.0"), "0.1", ryokin.ToString() , ryokin2.ToString(), "0", "0", "0", tmp2.ToString(), "0", "0", zan2.ToString(), nyukinPlan.ToString() );
+            dataGridView1.Rows.Add(kdate.Substring(0, 10), meter.ToString("0.0"), syohi.ToString("0.0"), "0.1", ryokin.ToString() , ryokin2.ToString(), "0", "0", "0", gokei.ToString(), "0", "0", zan2.ToString(), nyukinPlan.ToString() );
             dataGridView1.Rows[rowNum].DefaultCellStyle.BackColor = Color.Yellow;
             dataGridView1.FirstDisplayedScrollingRowIndex = rowNum;
             tBxNyukinPlan.ReadOnly = true;
@@ -488,11 +488,11 @@ namespace csSuido
             // the date backwards.
             plandate = MySub.date_calc( kdate, (int)((rometer - meter) / avg));
 
-            int tmp2 = ryokin + oth1 + oth2 + oth3 + oth4;
+            int gokei = ryokin + oth1 + oth2 + oth3 + oth4;
 
-            zan2 = zan + tmp2;
+            zan2 = zan + gokei;
 
-            dataGridView1.Rows.Add(kdate.Substring(0, 10), meter.ToString("0.0"), syohi.ToString("0.0"), string.Format("{0:F3}", avgNow), ryokin.ToString() , ryokin2.ToString(), oth2.ToString(), oth3.ToString(), oth4.ToString(), tmp2.ToString(), "0", "0", zan2.ToString(), nyukinPlan.ToString(), rometer.ToString(), plandate.Substring(0, 10));
+            dataGridView1.Rows.Add(kdate.Substring(0, 10), meter.ToString("0.0"), syohi.ToString("0.0"), string.Format("{0:F3}", avgNow), ryokin.ToString() , ryokin2.ToString(), oth2.ToString(), oth3.ToString(), oth4.ToString(), gokei.ToString(), "0", "0", zan2.ToString(), nyukinPlan.ToString(), rometer.ToString(), plandate.Substring(0, 10));
             dataGridView1.Rows[rowNum].DefaultCellStyle.BackColor = Color.Yellow;
             dataGridView1.FirstDisplayedScrollingRowIndex = rowNum;
             tBxAvg.ReadOnly = true;
@@ -699,22 +699,22 @@ namespace csSuido
 
                 // 料金 must be a number. An empty value makes int.Parse throw, while empty extra
                 // charges are skipped.
-                int tmp1 = int.Parse(dtbl.Rows[i]["料金"].ToString());
+                int gokei = int.Parse(dtbl.Rows[i]["料金"].ToString());
                 if (dtbl.Rows[i]["oth1"].ToString() != "")
                 {
-                    tmp1 = tmp1 + int.Parse(dtbl.Rows[i]["oth1"].ToString());
+                    gokei = gokei + int.Parse(dtbl.Rows[i]["oth1"].ToString());
                 }
                 if (dtbl.Rows[i]["oth2"].ToString() != "")
                 {
-                    tmp1 = tmp1 + int.Parse(dtbl.Rows[i]["oth2"].ToString());
+                    gokei = gokei + int.Parse(dtbl.Rows[i]["oth2"].ToString());
                 }
                 if (dtbl.Rows[i]["oth3"].ToString() != "")
                 {
-                    tmp1 = tmp1 + int.Parse(dtbl.Rows[i]["oth3"].ToString());
+                    gokei = gokei + int.Parse(dtbl.Rows[i]["oth3"].ToString());
                 }
                 if (dtbl.Rows[i]["oth4"].ToString() != "")
                 {
-                    tmp1 = tmp1 + int.Parse(dtbl.Rows[i]["oth4"].ToString());
+                    gokei = gokei + int.Parse(dtbl.Rows[i]["oth4"].ToString());
                 }
 
                 dataGridView1.Rows.Add(dtbl.Rows[i]["検針日"].ToString().Substring(0, 10),
@@ -726,7 +726,7 @@ namespace csSuido
                     dtbl.Rows[i]["oth2"],
                     dtbl.Rows[i]["oth3"],
                     dtbl.Rows[i]["oth4"],
-                    tmp1,
+                    gokei,
                     String.Format("{0,8}", dtbl.Rows[i]["集金額"]),
                     String.Format("{0,8}", dtbl.Rows[i]["振替額"]),
                     String.Format("{0,8}", dtbl.Rows[i]["差引残"]),

@@ -319,10 +319,10 @@ namespace csSuido
 					string origin = ConfOpt.cnStr;
 					// Compaction needs a new target file, so the old tmp copy is deleted first;
 					// CompactDatabase fails if the destination already exists.
-					string dist = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfOpt.workdir + @"\tmp\csSuido.mdb;Mode=Share Exclusive;";
-					jro.CompactDatabase(origin, dist);
+					string dest = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfOpt.workdir + @"\tmp\csSuido.mdb;Mode=Share Exclusive;";
+					jro.CompactDatabase(origin, dest);
 
-					cn = new OleDbConnection( dist );
+					cn = new OleDbConnection( dest );
 					OleDbCommand cmd = cn.CreateCommand();
 					cn.Open();
 					// Runs against the compacted copy, not the live file, so only the copy loses
