@@ -872,9 +872,7 @@ namespace csSuido
         private void FormKensin_Load(object sender, EventArgs e)
         {
             labelRank.Text = "";
-            // 17 matches the number of columns defined in the designer. Adding a column means
-            // changing this count.
-            for ( int col = 0; col < 17; col++)
+            for ( int col = 0; col < dataGridView1.Columns.Count; col++)
             {
                 dataGridView1.Columns[col].HeaderCell.Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
                 dataGridView1.Columns[col].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;

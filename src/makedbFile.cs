@@ -1,6 +1,5 @@
 using System;
 using ADOX; 
-using System.Runtime.InteropServices;
 
 namespace csSuido
 {
