@@ -593,7 +593,7 @@ namespace csSuido {
 				// handlers read a null or stale dictionary.
 				confRanks( startstring, endstring ); // ランクを設定
 			}
-			string cmst = @"select
+			string selectstr = @"select
 		    c.cstmid
 		    ,c.name
 		    ,c.koza
@@ -631,7 +631,7 @@ namespace csSuido {
 		    from data d, cstminfo c
 		    where d.lastflag=1 " + upd + @" 
 		    and c.cstmid=d.cstmid ";
-			string sqlstr = cmst + " and ( d.cstmid between "+startstring+" and "+endstring+" )  " + ordby;
+			string sqlstr = selectstr + " and ( d.cstmid between "+startstring+" and "+endstring+" )  " + ordby;
 			
 			dtbl = new DataTable();
 			DbFunc.createAdapter( sqlstr );
@@ -1192,21 +1192,17 @@ namespace csSuido {
 			kihonRyokin2 = new Dictionary<string, int>();
 			DbFunc.cmd.CommandText = "select rank,基本料金 from Mryokinsyubetu order by rank";
 			DbFunc.reader=DbFunc.cmd.ExecuteReader();
-			int b =0;
 			while( DbFunc.reader.Read() ) {
 				// The base fee is multiplied by the tax rate and truncated toward zero. With a
 				// rate of 1.1, 1234 becomes 1357.4 and then 1357. A blank value makes double.Parse
 				// throw.
-				b = (int)(double.Parse(DbFunc.reader[1].ToString()) * ConfOpt.tax); //文字列として取得してないと空白はエラー
-				kihonRyokin.Add( DbFunc.reader[0].ToString(), b );
+				kihonRyokin.Add( DbFunc.reader[0].ToString(), (int)(double.Parse(DbFunc.reader[1].ToString()) * ConfOpt.tax) ); //文字列として取得してないと空白はエラー
 			}
 			DbFunc.reader.Close();
 			DbFunc.cmd.CommandText = "select rank,基本料金 from Mryokinsyubetu2 order by rank";
 			DbFunc.reader=DbFunc.cmd.ExecuteReader();
-			int d =0;
 			while( DbFunc.reader.Read() ) {
-				d = (int)(double.Parse(DbFunc.reader[1].ToString()) * ConfOpt.tax); //文字列として取得してないと空白はエラー
-				kihonRyokin2.Add( DbFunc.reader[0].ToString(), d );
+				kihonRyokin2.Add( DbFunc.reader[0].ToString(), (int)(double.Parse(DbFunc.reader[1].ToString()) * ConfOpt.tax) ); //文字列として取得してないと空白はエラー
 			}
 			DbFunc.reader.Close();
 		}

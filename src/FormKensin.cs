@@ -1061,8 +1061,7 @@ namespace csSuido
 
             DialogYesNo dyesno = new DialogYesNo("最後のデータを削除しますか");
             dyesno.ShowDialog();
-            DialogResult dresult = dyesno.DialogResult;
-            if (dresult != DialogResult.Yes)
+            if (dyesno.DialogResult != DialogResult.Yes)
             {
                 return;
             }
